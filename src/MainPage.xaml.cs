@@ -108,8 +108,8 @@ namespace Numero
             {"ض",800},      //dhad
             {"ظ‎",900},    //za
             {"ظ",900},      //za
-            {"",1000},   //ayn
-            {"",1000}    //ain
+            {"غ‎",1000},   //ghayn
+            {"غ",1000}    //ghayn
         };
         static readonly Dictionary<string, string> Translit = new Dictionary<string, string>()
         {
