@@ -330,7 +330,7 @@ namespace Numero
 
         protected void BackSpace(object sender, EventArgs e)
         {
-            if(TextView.Text.Length != 0)
+            if(!String.IsNullOrEmpty(TextView.Text))
             {
                 TextView.Text = TextView.Text.Substring(0, TextView.Text.Length - 1);
             }
@@ -465,7 +465,7 @@ namespace Numero
                 //check for tash'deed
                 else if (character == 'ّ')
                 {
-                    if (!Cmplx.Contains(Translit[prev.ToString()]))
+                    if (Translit.ContainsKey(prev.ToString()) && !Cmplx.Contains(Translit[prev.ToString()]))
                     {
                         fo.Append(Translit[prev.ToString()]);
                     }

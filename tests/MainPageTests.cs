@@ -36,6 +36,7 @@ namespace Numero.Tests
         [Fact]
         public void KeysEnterText()
         {
+            Tap("Backspace");
             Type("ب س");
             Tap("Return");
             Assert.Equal("ب س\r\n", textView.Text);
@@ -80,6 +81,10 @@ namespace Numero.Tests
             Type("كتاب ر\u064Eب\u0651\u0650 الش\u0651\u064Eم\u0652س\u0650");
             Tap("Transliterate");
             Assert.Equal("Rough Transliteration: kt(a)b rabbi-sh^amsi", outputBuffer.Text);
+            Tap("Clear");
+            Type("ر\u064Eب\u064E\u0651");
+            Tap("Transliterate");
+            Assert.Equal("Rough Transliteration: raba^", outputBuffer.Text);
         }
 
         [Theory]
