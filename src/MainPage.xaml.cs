@@ -299,12 +299,12 @@ namespace Numero
         static StringBuilder wo = new StringBuilder();           //hold Words
         static StringBuilder fo = new StringBuilder();           //hold chars n punctuation
         static int Total = 0;     //abjad equivalent of wo string
-        static int lv = 0;        //letter value hold the abjad numeric value
-        static int l = 0;         //number of letters /fo
-        static int w = 0;         //number of words /wo
+        static int letterValue = 0;     //letter value hold the abjad numeric value
+        static int letterCount = 0;     //number of letters /fo
+        static int wordCount = 0;     //number of words /wo
         static int combined;    //wo score
-        static bool ii = false;   //shows if a wo is number to be added to a wo
-        static int cv;            //holds numeric value of a array element at a specific iteration
+        static bool isNumber = false;     //shows if a wo is number to be added to a wo
+        static int number;     //holds numeric value of a array element at a specific iteration
 
         public MainPage()
         {
@@ -316,12 +316,12 @@ namespace Numero
             wo.Clear();          
             fo.Clear();
             Total = 0;
-            lv = 0;
-            l = 0;
-            w = 0;
+            letterValue = 0;
+            letterCount = 0;
+            wordCount = 0;
             combined = 0;
-            ii = false;
-            cv = 0;
+            isNumber = false;
+            number = 0;
             TextCache.Clear();
 
             TextView.Text = string.Empty;
@@ -368,7 +368,7 @@ namespace Numero
                 OutputBuffer.Text = "No Input!";
                 return;
             }
-            l = 0;
+            letterCount = 0;
             Total = 0;
             fo.Append("Letter(s): ");
 
@@ -393,17 +393,17 @@ namespace Numero
                 else if (ArPunc.ContainsKey(character)) fo.Append(ArPunc[character]);
                 else if (Abjad.ContainsKey(character.ToString()))
                 {
-                    l++;
-                    lv = Abjad[character.ToString()];
-                    Total += lv;
+                    letterCount++;
+                    letterValue = Abjad[character.ToString()];
+                    Total += letterValue;
                     wo.Append(' ');
-                    wo.Append(lv);
+                    wo.Append(letterValue);
                     fo.Append(' ');                  //add space
-                    fo.Append(lv);                  //add numval
+                    fo.Append(letterValue);                  //add numval
                 }
                 else if (character != '\u200E')fo.Append(" ?U+" + (int)character + "?");         //add other characters
             }
-            w = 0;
+            wordCount = 0;
 
             //iterate huroof
             fo.Append("\r\nWord(s): ");
@@ -411,12 +411,12 @@ namespace Numero
             {
                 if (!(s.Length == 0 || s.Trim().Length == 0))
                 {
-                    w++;
+                    wordCount++;
                     List<int> NumList = new List<int>();
                     foreach (string NumString in s.Split(' '))
                     {
-                        ii = int.TryParse(NumString, out cv);
-                        if (ii) NumList.Add(cv);
+                        isNumber = int.TryParse(NumString, out number);
+                        if (isNumber) NumList.Add(number);
               
                     }
                     combined = 0;
@@ -431,7 +431,7 @@ namespace Numero
             } 
             wo.Clear();
 
-            fo.Append($"\r\nA total of {l} letter(s), {w} word(s)");     //add letter count
+            fo.Append($"\r\nA total of {letterCount} letter(s), {wordCount} word(s)");     //add letter count
             fo.Append("\r\nEquals: " + Total);    //add Abjadnum total
 
             OutputBuffer.Text = fo.ToString();    //move all stringbuilder contents to OutputBuffer
