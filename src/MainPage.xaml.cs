@@ -497,22 +497,22 @@ namespace Numero
                 else if (Translit.ContainsKey(letter))
                 {
                     index = fo.Length;
-                    string trclletter = Translit[letter];
+                    string translitLetter = Translit[letter];
                     fostring = fo.ToString(index - 2, 2);
                     //If this is a sun letter after an "l" not preceded by a vowel, replace the last 2 chars with "-" + letter
                     if ((fo.ToString(index - 1, 1) == "l") && SunLtrs.Contains(letter) && fostring != "il" && fostring != "ul" && fostring != "al" && fostring != ")l")
                     {
                         fo.Remove(index - 2, 2);          //remove last 2 chars
-                        fo.Append("-" + trclletter);    //convert that to "-" + letter
+                        fo.Append("-" + translitLetter);    //convert that to "-" + letter
 
                     }
                     else if ((fo.ToString(index - 2, 2) == " l"))  //if previous letter is space follwed by "l" execute this write
                     {
                         fo.Remove(index - 2, 2);          //remove l
-                        fo.Append("-l" + trclletter);    //convert that to "-l" + letter
+                        fo.Append("-l" + translitLetter);    //convert that to "-l" + letter
 
                     }
-                    else  fo.Append(trclletter);    //append letter as usual
+                    else  fo.Append(translitLetter);    //append letter as usual
                 }
                 else if (character == 'ا')
                 {
